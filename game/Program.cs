@@ -1,18 +1,15 @@
 // Plays the engine's part: the objects, a frame a line of keys, the screen.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
 public static class Program
 {
     static int frames;
-    static List<(IEnumerator routine, float at)> waiting = new();
 
     public static void Load()
     {
         frames = 0;
-        waiting.Clear();
         GameObject.live.Clear();
         var audio = new AudioSource();
         var target = new GameObject("target", new testScript { clip1 = audio, projectile = new GameObject("effect") }, audio);
@@ -36,8 +33,7 @@ public static class Program
         Time.deltaTime = 1 / 30f;
         Time.time = ++frames / 30f;
         Send("Update");
-        foreach (var w in waiting.ToArray())
-            if (w.at <= Time.time) { waiting.Remove(w); Run(w.routine); }
+        GameObject.live.RemoveAll(g => g.dies <= Time.time);
         var all = GameObject.live.ToArray();
         foreach (var a in all)
             foreach (var b in all)
@@ -56,12 +52,7 @@ public static class Program
     static void Send(GameObject g, string message, params object[] args)
     {
         foreach (var c in g.components)
-            if (c.GetType().GetMethod(message)?.Invoke(c, args) is IEnumerator routine) Run(routine);
-    }
-
-    static void Run(IEnumerator routine)
-    {
-        if (routine.MoveNext() && routine.Current is WaitForSeconds wait) waiting.Add((routine, Time.time + wait.seconds));
+            c.GetType().GetMethod(message)?.Invoke(c, args);
     }
 
     static void Main()

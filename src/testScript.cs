@@ -9,7 +9,7 @@ public class testScript : UnityEngine.MonoBehaviour
         transform.Rotate(0, 1, 0);
     }
 
-    public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Collision collision)
+    public virtual void OnCollisionEnter(UnityEngine.Collision collision)
     {
         // Matches only instances whose name is the default "(Clone)" name of a prefab called
         // bullet.
@@ -27,9 +27,8 @@ public class testScript : UnityEngine.MonoBehaviour
             UnityEngine.Object.Destroy(collision.gameObject.gameObject);
             UnityEngine.GameObject clone;
             clone = UnityEngine.Object.Instantiate(projectile, transform.position, transform.rotation) as UnityEngine.GameObject;
-            // Waits two seconds, then removes the hit effect.
-            yield return new UnityEngine.WaitForSeconds(2);
-            UnityEngine.Object.Destroy(clone);
+            // Removes the hit effect two seconds later; a coroutine would stop with this object.
+            UnityEngine.Object.Destroy(clone, 2);
         }
         
         if ((collision.gameObject.name == "Plane2"))

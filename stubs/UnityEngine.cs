@@ -18,6 +18,7 @@ public class Object
     }
 
     public static void Destroy(Object o) => GameObject.live.Remove(o as GameObject);
+    public static void Destroy(Object o, float t) => ((GameObject)o).dies = Time.time + t;
 }
 
 public class GameObject : Object
@@ -26,6 +27,7 @@ public class GameObject : Object
     public List<Component> components = new();
     public Transform transform = new();
     public Vector3 size = new(1, 1, 1);
+    public float? dies;
     public GameObject gameObject => this;
 
     public GameObject(string name, params Component[] components)
@@ -78,4 +80,3 @@ public static class Input
 }
 
 public class Collision { public GameObject gameObject; }
-public class WaitForSeconds(float seconds) { public float seconds = seconds; }
