@@ -1,6 +1,5 @@
 // Plays the engine's part: the objects, a frame a line of keys, the screen.
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 public static class Program
