@@ -20,11 +20,11 @@ public class testScript : UnityEngine.MonoBehaviour
             // score nothing.
             if ((gameScript.gameover == ""))
             {
-                gameScript.score = checked(gameScript.score + 1);
+                gameScript.score++;
             }
             
             UnityEngine.Object.Destroy(gameObject);
-            UnityEngine.Object.Destroy(collision.gameObject.gameObject);
+            UnityEngine.Object.Destroy(collision.gameObject);
             UnityEngine.GameObject clone;
             clone = UnityEngine.Object.Instantiate(projectile, transform.position, transform.rotation) as UnityEngine.GameObject;
             // Removes the hit effect two seconds later; a coroutine would stop with this object.
