@@ -11,14 +11,14 @@ public class gameScript : UnityEngine.MonoBehaviour
         float a;
         float b;
         // Spawns a target on roughly 1% of frames, so the spawn rate scales with frame rate.
-        if (!(UnityEngine.Random.value <= 0.99f))
+        if (UnityEngine.Random.value > 0.99f)
         {
             a = ((UnityEngine.Random.value * 9) - 4.5f);
             b = ((UnityEngine.Random.value * 9) - 4.5f);
             UnityEngine.Object.Instantiate(obj, new UnityEngine.Vector3(a, 3, b), UnityEngine.Quaternion.identity);
         }
         // Time.time counts from startup, so game over trips once playtime seconds have passed.
-        if (!((playtime - UnityEngine.Time.time) >= 0))
+        if (playtime - UnityEngine.Time.time < 0)
         {
             gameover = "GAME OVER";
         }
