@@ -17,7 +17,6 @@ public class walkPlayer : UnityEngine.MonoBehaviour
     {
         float a;
         float b;
-        UnityEngine.GameObject g;
         // Vertical input drives forward movement and horizontal input drives turning, both per
         // second via deltaTime.
         a = UnityEngine.Input.GetAxis("Vertical") * speed;
@@ -32,7 +31,7 @@ public class walkPlayer : UnityEngine.MonoBehaviour
         {
             nextFire = UnityEngine.Time.time + fireRate;
             // Spawns one unit ahead so the bullet does not start inside the player.
-            g = UnityEngine.Object.Instantiate(projectile, transform.TransformPoint(0, 0, 1), transform.rotation) as UnityEngine.GameObject;
+            UnityEngine.Object.Instantiate(projectile, transform.TransformPoint(0, 0, 1), transform.rotation);
         }
     }
 }
