@@ -28,7 +28,6 @@ public class GameObject : Object
     public Transform transform = new();
     public Vector3 size = new(1, 1, 1);
     public float? dies;
-    public GameObject gameObject => this;
 
     public GameObject(string name, params Component[] components)
     {
